@@ -73,7 +73,7 @@ namespace Decision_Q_Rank
                         {
                             Date = Convert.ToDateTime(reader["始期間"]).ToString("D") + "～" + Convert.ToDateTime(reader["終期間"]).ToString("M");
                         }
-                        DataGridView1.Rows.Add(bangou.ToString("00"), reader["大会名1"].ToString(), Date, sname);
+                        DataGridView1.Rows.Add(bangou.ToString("00"), reader["大会名１"].ToString(), Date, sname);
                         Application.DoEvents();
 
                     }
