@@ -129,19 +129,19 @@ namespace Decision_Q_Rank
         {
             try
             {
-                // With no row selected this throws, the main screen does not open, and the form is
-                // still hidden.
+                // With no row selected this throws, the main screen does not open, and the form
+                // stays visible.
                 Properties.Settings.Default.ResultDataFileName = DataGridView1.CurrentRow.Cells["File"].Value.ToString();
                 Properties.Settings.Default.Save();
 
                 MainForm form1 = new MainForm();
                 form1.Show();
+                this.Visible = false;
             }
             catch (Exception)
             {
 
             }
-            this.Visible = false;
         }
     }
 }

@@ -106,5 +106,43 @@ namespace Decision_Q_Rank.Tests
             Assert.Equal(2, Find<DataGridView>(form, "DataGridView1").Rows.Count);
             Assert.Equal(folder, new Settings().ResultFile);
         }
+
+        [Fact]
+        public void Choose_SavesRowFileOpensMainFormAndHidesForm1()
+        {
+            CopyFixtures();
+            Form1 form = Open(folder);
+            DataGridView grid = Find<DataGridView>(form, "DataGridView1");
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+
+            Find<Button>(form, "btnClose").PerformClick();
+
+            string file = Path.Combine(folder, "Swim12.mdb");
+            Assert.Equal(file, Settings.Default.ResultDataFileName);
+            MainForm main = Application.OpenForms.OfType<MainForm>().Single();
+            Assert.Equal(file, Find<Label>(main, "lblResultDataFileName").Text);
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void Choose_OnEmptyList_LeavesForm1Visible()
+        {
+            Form1 form = Open(folder);
+
+            Find<Button>(form, "btnClose").PerformClick();
+
+            Assert.Empty(Application.OpenForms.OfType<MainForm>());
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void Cancel_ClosesForm1()
+        {
+            Form1 form = Open(folder);
+
+            Find<Button>(form, "btnCancel").PerformClick();
+
+            Assert.True(form.IsDisposed);
+        }
     }
 }
