@@ -1,7 +1,6 @@
 // Stand-in for the Jet OLE DB provider (System.Data.OleDb), which Mono does not have. It is built in
 // only when the program is not built on Windows, and holds just the members Form1 calls. The reading
 // of the Access file is handed to mdb-export from mdbtools, whose CSV output is read back here.
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
