@@ -15,7 +15,7 @@ namespace Decision_Q_Rank
         private void btnSelectDirectory_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog1.SelectedPath = lblSelectedDirectory.Text;
-            if (FolderBrowserDialog1.ShowDialog() > 0)
+            if (FolderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 lblSelectedDirectory.Text = FolderBrowserDialog1.SelectedPath;
                 Properties.Settings.Default.ResultFile = FolderBrowserDialog1.SelectedPath;
@@ -89,6 +89,10 @@ namespace Decision_Q_Rank
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                cn.Close();
             }
 
             // Numbers are padded to two digits, so text order matches number order, with "07"
