@@ -30,7 +30,6 @@ namespace Decision_Q_Rank
         private void ChangeData()
         {
             OleDbConnection cn = new OleDbConnection();
-            OleDbCommand cm = new OleDbCommand();
 
             DataGridView1.Rows.Clear();
 
@@ -42,11 +41,9 @@ namespace Decision_Q_Rank
             // Any exception ends the whole scan; rows already added stay in the grid.
             try
             {
-                foreach (var GetFileName in Directory.GetFiles(lblSelectedDirectory.Text, "Swim*.mdb", SearchOption.TopDirectoryOnly))
+                foreach (var fileName in Directory.GetFiles(lblSelectedDirectory.Text, "Swim*.mdb", SearchOption.TopDirectoryOnly))
                 {
-                    string sname = GetFileName.ToString();
-
-                    cn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sname;
+                    cn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName;
                     cn.Open();
 
                     OleDbCommand cmd = cn.CreateCommand();
@@ -61,7 +58,7 @@ namespace Decision_Q_Rank
                         // The meet number is the two characters before the extension, so
                         // "Swim07.mdb" gives 7; a name without two digits there throws and ends
                         // the scan.
-                        int bangou = Convert.ToInt32(sname.Substring(sname.LastIndexOf(".") - 2, 2));
+                        int bangou = Convert.ToInt32(fileName.Substring(fileName.LastIndexOf(".") - 2, 2));
                         string Date = null;
                         // When start and end are equal, only one long date is shown; otherwise the
                         // end date is shown as month and day only.
@@ -73,7 +70,7 @@ namespace Decision_Q_Rank
                         {
                             Date = Convert.ToDateTime(reader["始期間"]).ToString("D") + "～" + Convert.ToDateTime(reader["終期間"]).ToString("M");
                         }
-                        DataGridView1.Rows.Add(bangou.ToString("00"), reader["大会名１"].ToString(), Date, sname);
+                        DataGridView1.Rows.Add(bangou.ToString("00"), reader["大会名１"].ToString(), Date, fileName);
                         Application.DoEvents();
 
                     }
@@ -125,7 +122,7 @@ namespace Decision_Q_Rank
             clmun = DataGridView1.Columns["File"];
             clmun.Visible = false;
 
-            lblSelectedDirectory.Text = Properties.Settings.Default.ResultFile.ToString();
+            lblSelectedDirectory.Text = Properties.Settings.Default.ResultFile;
             ChangeData();
         }
 
