@@ -110,17 +110,17 @@ namespace Decision_Q_Rank
             DataGridView1.Columns.Add("Date", "期間");
             // The hidden column keeps the full path that is saved when a meet is chosen.
             DataGridView1.Columns.Add("File", "File");
-            DataGridViewColumn clmun = DataGridView1.Columns["No"];
-            clmun.Width = 30;
+            DataGridViewColumn column = DataGridView1.Columns["No"];
+            column.Width = 30;
 
-            clmun = DataGridView1.Columns["大会名"];
-            clmun.Width = 330;
+            column = DataGridView1.Columns["大会名"];
+            column.Width = 330;
 
-            clmun = DataGridView1.Columns["Date"];
-            clmun.Width = 200;
+            column = DataGridView1.Columns["Date"];
+            column.Width = 200;
 
-            clmun = DataGridView1.Columns["File"];
-            clmun.Visible = false;
+            column = DataGridView1.Columns["File"];
+            column.Visible = false;
 
             lblSelectedDirectory.Text = Properties.Settings.Default.ResultFile;
             ChangeData();
@@ -135,8 +135,8 @@ namespace Decision_Q_Rank
                 Properties.Settings.Default.ResultDataFileName = DataGridView1.CurrentRow.Cells["File"].Value.ToString();
                 Properties.Settings.Default.Save();
 
-                MainForm form1 = new MainForm();
-                form1.Show();
+                MainForm mainForm = new MainForm();
+                mainForm.Show();
                 this.Visible = false;
             }
             catch (Exception)
