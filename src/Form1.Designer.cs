@@ -29,7 +29,7 @@ namespace Decision_Q_Rank
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.DataGridView1 = new System.Windows.Forms.DataGridView();
-            btnClose = new Button();
+            btnSelect = new Button();
             btnCancel = new Button();
             tableLayoutPanel1 = new TableLayoutPanel();
             lblSelectedDirectory = new Label();
@@ -57,14 +57,14 @@ namespace Decision_Q_Rank
             this.DataGridView1.Size = new System.Drawing.Size(580, 375);
             this.DataGridView1.TabIndex = 19;
 
-            btnClose.BackColor = System.Drawing.Color.FromArgb(128, 255, 255);
-            btnClose.Location = new System.Drawing.Point(3, 3);
-            btnClose.Name = "btnClose";
-            btnClose.Size = new System.Drawing.Size(84, 29);
-            btnClose.TabIndex = 3;
-            btnClose.Text = "選択";
-            btnClose.UseVisualStyleBackColor = false;
-            btnClose.Click += new EventHandler(btnClose_Click);
+            btnSelect.BackColor = System.Drawing.Color.FromArgb(128, 255, 255);
+            btnSelect.Location = new System.Drawing.Point(3, 3);
+            btnSelect.Name = "btnSelect";
+            btnSelect.Size = new System.Drawing.Size(84, 29);
+            btnSelect.TabIndex = 3;
+            btnSelect.Text = "選択";
+            btnSelect.UseVisualStyleBackColor = false;
+            btnSelect.Click += new EventHandler(btnSelect_Click);
 
             btnCancel.BackColor = System.Drawing.Color.FromArgb(255, 128, 128);
             btnCancel.Location = new System.Drawing.Point(93, 3);
@@ -78,7 +78,7 @@ namespace Decision_Q_Rank
             tableLayoutPanel1.ColumnCount = 2;
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50.0f));
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50.0f));
-            tableLayoutPanel1.Controls.Add(btnClose, 0, 0);
+            tableLayoutPanel1.Controls.Add(btnSelect, 0, 0);
             tableLayoutPanel1.Controls.Add(btnCancel, 1, 0);
             tableLayoutPanel1.Location = new System.Drawing.Point(406, 426);
             tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -123,7 +123,7 @@ namespace Decision_Q_Rank
         }
 
         private DataGridView DataGridView1;
-        private Button btnClose;
+        private Button btnSelect;
         private Button btnCancel;
         private TableLayoutPanel tableLayoutPanel1;
         private Label lblSelectedDirectory;

@@ -126,7 +126,7 @@ namespace Decision_Q_Rank
             ChangeData();
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
+        private void btnSelect_Click(object sender, EventArgs e)
         {
             try
             {

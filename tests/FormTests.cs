@@ -115,7 +115,7 @@ namespace Decision_Q_Rank.Tests
             DataGridView grid = Find<DataGridView>(form, "DataGridView1");
             grid.CurrentCell = grid.Rows[1].Cells[0];
 
-            Find<Button>(form, "btnClose").PerformClick();
+            Find<Button>(form, "btnSelect").PerformClick();
 
             string file = Path.Combine(folder, "Swim12.mdb");
             Assert.Equal(file, Settings.Default.ResultDataFileName);
@@ -129,7 +129,7 @@ namespace Decision_Q_Rank.Tests
         {
             Form1 form = Open(folder);
 
-            Find<Button>(form, "btnClose").PerformClick();
+            Find<Button>(form, "btnSelect").PerformClick();
 
             Assert.Empty(Application.OpenForms.OfType<MainForm>());
             Assert.True(form.Visible);
