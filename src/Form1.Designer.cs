@@ -103,7 +103,7 @@ namespace Decision_Q_Rank
             btnSelectDirectory.Text = "ディレクトリの変更";
             btnSelectDirectory.UseVisualStyleBackColor = false;
             btnSelectDirectory.Click += new EventHandler(btnSelectDirectory_Click);
-            // Me
+            // Form1
             this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 12.0f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(592, 464);

@@ -31,7 +31,7 @@ namespace Decision_Q_Rank
             lblResultDataFileName.Location = new System.Drawing.Point(12, 11);
             lblResultDataFileName.Name = "lblResultDataFileName";
             lblResultDataFileName.TabIndex = 0;
-            // Me
+            // MainForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 12.0f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(592, 464);
